@@ -34,7 +34,7 @@ namespace Obnovex
 
         static void Main(string[] args)
         {
-            String ipAdress = "192.168.50.5";
+            String ipAdress = args.Length > 0 ? args[0] : "192.168.50.5";
 
             Atem atemSwitch;
             try

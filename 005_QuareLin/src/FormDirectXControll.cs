@@ -322,16 +322,16 @@ namespace QuareLin
                 }));
 
                 // The mixer is only switched when it is connected and the camera has an input
-                // configured. The input is parsed as a long source id.
+                // configured. The input's value is the switcher's source id.
                 if (atem != null && atem.connected && cameraProperties[cameraNumber] != null && cameraProperties[cameraNumber].input != null)
                 {
                     if (Settings.Default.atemOutput == @"Preview")
                         foreach (MixEffectBlock mb in atem.MixEffectBlocks)
-                            mb.setPreview(long.Parse(cameraProperties[cameraNumber].input.ToString()));
+                            mb.setPreview((long)cameraProperties[cameraNumber].input.Value);
                     else
                         foreach (Auxiliary a in atem.Auxiliaries)
                             if (@"Aux " + ((int)(a.AuxiliaryNumber + 1)).ToString() == Settings.Default.atemOutput)
-                                a.Aux.SetInputSource(long.Parse(cameraProperties[cameraNumber].input.ToString()));
+                                a.Aux.SetInputSource((long)cameraProperties[cameraNumber].input.Value);
                 }
             }
             else // Find Next

@@ -7,6 +7,7 @@ using Panasonic;
 using ValvovanWindowsFormsControlLibrary;
 using ValvovanJoystickProperties;
 using TalviLor;
+using Properties = TalviLor.Properties;
 using PelmeZa;
 
 namespace QuareLin
@@ -472,6 +473,8 @@ namespace QuareLin
                             // The array is sized to the number of rows, so the saved camera list
                             // replaces the stored one in full.
                             CameraProperty[] cameras = new CameraProperty[controlCamera.flowLayoutPanelCamera.Controls.OfType<ControlPanasonic>().Count()];
+                            // Each row keeps the mixer input stored for it; the dialog has no field for it.
+                            CameraProperty[] stored = CameraProperty.deSerialize(Properties.Settings.Default.cameras);
                             foreach (ControlPanasonic control in controlCamera.flowLayoutPanelCamera.Controls.OfType<ControlPanasonic>())
                             {
                                 cameras[i2] = new CameraProperty();
@@ -479,6 +482,7 @@ namespace QuareLin
                                 cameras[i2].username = control.cameraUsername.Text;
                                 cameras[i2].password = control.cameraPassword.Text;
                                 cameras[i2].protocol = control.cameraProtocol.Text;
+                                cameras[i2].input = stored.ElementAtOrDefault(i2)?.input;
                                 // CheckHostName returns Unknown for empty text or text that is not
                                 // a host name or IP. Such a camera is saved disabled, with no host
                                 // set.
