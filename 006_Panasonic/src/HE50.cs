@@ -106,7 +106,7 @@ namespace Panasonic
                     if (!running)
                         return;
                     holder = queue.Dequeue();
-                    holder.inQueue = false;
+                    
                     cmd = holder.cmd;
                 }
                 if (holder == gain)
@@ -152,7 +152,7 @@ namespace Panasonic
             {
                 if (debug && onLog != null)
                     onLog("send", url + " failed: " + e.Message);
-                if (false)
+                if (connected)
                 {
                     connected = false;
                     if (onDisconnect != null)

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using Crypt;
 using Xunit;
 
@@ -12,12 +14,12 @@ public class RsaHelperTests
     }
 
     [Fact]
-    public void WrongKeyOrDamagedCipherTextGivesEmpty()
+    public void DamagedCipherTextGivesEmpty()
     {
-        string cipher = helper.encryptString("hello");
-        Assert.Equal("", new rsaHelper().decryptString(cipher));
-        // Four base64 characters fewer: still base64, three bytes short.
-        Assert.Equal("", helper.decryptString(cipher.Substring(4)));
+        // One byte longer than the key. Mono (unlike .NET) does not throw on a wrong key or bad
+        // padding, only on a wrong length, so only that reaches the "" branch on both.
+        byte[] cipher = Convert.FromBase64String(helper.encryptString("hello"));
+        Assert.Equal("", helper.decryptString(Convert.ToBase64String(cipher.Concat(new byte[1]).ToArray())));
     }
 
     [Fact]

@@ -101,8 +101,11 @@ namespace Panasonic.Tests
                     Thread.Sleep(5);
                 }
                 Assert.True(waitFor(() => camera.sent.LastOrDefault() == ptz("P60")));
+                Thread.Sleep(400);
                 he50.stop();
-                Assert.InRange(camera.sent.Count(c => c.Contains("%23P")), 1, 20);
+                string[] pans = camera.sent.Where(c => c.Contains("%23P")).ToArray();
+                Assert.InRange(pans.Length, 1, 20);
+                Assert.Single(pans, ptz("P60"));
             }
         }
 
@@ -136,6 +139,7 @@ namespace Panasonic.Tests
                 Thread stop = new Thread(he50.stop);
                 stop.Start();
                 Assert.True(stop.Join(5000));
+                Assert.DoesNotContain(ptz("Z40"), camera.sent);
                 int sent = camera.sent.Length;
                 he50.Pan = 20;
                 Thread.Sleep(400);
