@@ -106,7 +106,7 @@ namespace Panasonic
                     if (!running)
                         return;
                     holder = queue.Dequeue();
-                    
+                    holder.inQueue = false;
                     cmd = holder.cmd;
                 }
                 if (holder == gain)

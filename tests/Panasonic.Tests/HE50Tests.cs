@@ -47,7 +47,7 @@ namespace Panasonic.Tests
                         c.Response.Close();
                     }
                 }
-                catch (Exception) { } // the listener was closed
+                catch (Exception e) { System.IO.File.AppendAllText("/tmp/he50dbg.txt", "FAKE " + e + "\n"); }
             }) { IsBackground = true }.Start();
         }
 
@@ -71,7 +71,7 @@ namespace Panasonic.Tests
         {
             using (FakeCamera camera = new FakeCamera())
             {
-                HE50 he50 = new HE50(camera.host, "admin", "12345", false);
+                HE50.debug = HE50.expandedDebug = true; HE50 he50 = new HE50(camera.host, "admin", "12345", false); he50.onLog = (f, m) => System.IO.File.AppendAllText("/tmp/he50dbg.txt", DateTime.Now.ToString("ss.fff ") + f + " " + m + "\n");
                 he50.Pan = 75;
                 he50.FocusPosition = 2000;
                 he50.Preset = 3;
@@ -94,7 +94,7 @@ namespace Panasonic.Tests
         {
             using (FakeCamera camera = new FakeCamera())
             {
-                HE50 he50 = new HE50(camera.host, "admin", "12345", false);
+                HE50.debug = HE50.expandedDebug = true; HE50 he50 = new HE50(camera.host, "admin", "12345", false); he50.onLog = (f, m) => System.IO.File.AppendAllText("/tmp/he50dbg.txt", DateTime.Now.ToString("ss.fff ") + f + " " + m + "\n");
                 for (int i = 1; i <= 60; i++)
                 {
                     he50.Pan = i;
@@ -113,7 +113,7 @@ namespace Panasonic.Tests
         public void onConnect_fires_when_the_camera_answers_and_onDisconnect_when_it_stops()
         {
             FakeCamera camera = new FakeCamera();
-            HE50 he50 = new HE50(camera.host, "admin", "12345", false);
+            HE50.debug = HE50.expandedDebug = true; HE50 he50 = new HE50(camera.host, "admin", "12345", false); he50.onLog = (f, m) => System.IO.File.AppendAllText("/tmp/he50dbg.txt", DateTime.Now.ToString("ss.fff ") + f + " " + m + "\n");
             int connects = 0, disconnects = 0;
             he50.onConnect += () => connects++;
             he50.onDisconnect += () => disconnects++;
@@ -131,7 +131,7 @@ namespace Panasonic.Tests
         {
             using (FakeCamera camera = new FakeCamera())
             {
-                HE50 he50 = new HE50(camera.host, "admin", "12345", false);
+                HE50.debug = HE50.expandedDebug = true; HE50 he50 = new HE50(camera.host, "admin", "12345", false); he50.onLog = (f, m) => System.IO.File.AppendAllText("/tmp/he50dbg.txt", DateTime.Now.ToString("ss.fff ") + f + " " + m + "\n");
                 Assert.True(waitFor(() => he50.connected));
                 he50.Pan = 70;
                 he50.Tilt = 30;
