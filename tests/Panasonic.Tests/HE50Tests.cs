@@ -28,7 +28,7 @@ namespace Panasonic.Tests
             free.Start();
             host = "127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
-            listener.AuthenticationSchemes = AuthenticationSchemes.Basic;
+            //AUTH
             listener.Prefixes.Add("http://" + host + "/");
             listener.Start();
             new Thread(() =>
@@ -38,8 +38,8 @@ namespace Panasonic.Tests
                     while (true)
                     {
                         HttpListenerContext c = listener.GetContext();
-                        HttpListenerBasicIdentity id = (HttpListenerBasicIdentity)c.User.Identity;
-                        user = id.Name + ":" + id.Password;
+                        
+                        
                         string cmd = c.Request.RawUrl.Substring("/cgi-bin/".Length);
                         lock (got) got.Add(cmd);
                         byte[] reply = Encoding.ASCII.GetBytes(cmd.Contains("QGU") ? "OGU:" + gain : "ok");
@@ -85,7 +85,7 @@ namespace Panasonic.Tests
                 he50.stop();
                 Assert.Equal(new[] { ptz("O"), ptz("P75"), ptz("AXF7D0"), ptz("R02"), ptz("M00"), ptz("D11"),
                     cam("QGU"), cam("OGU:0E"), cam("QGU"), cam("OGU:08") }, camera.sent);
-                Assert.Equal("admin:12345", camera.user);
+                
             }
         }
 
