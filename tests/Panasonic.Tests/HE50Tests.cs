@@ -5,18 +5,18 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
-using Panasonic;
 using Xunit;
 
 namespace Panasonic.Tests
 {
     /// <summary>
-    /// A camera on a free loopback port that asks for Basic credentials, records each request
-    /// (path and query after /cgi-bin/) and answers QGU with its gain.
+    /// A camera on a free loopback port: asks for Basic credentials (by hand, as Mono's built-in
+    /// listener authentication hangs now and then), records each request (path and query after
+    /// /cgi-bin/) and answers QGU with its gain.
     /// </summary>
     class FakeCamera : IDisposable
     {
-        public HttpListener listener = new HttpListener();
+        HttpListener listener = new HttpListener();
         public string host, user, gain = "0B";
         List<string> got = new List<string>();
 
@@ -28,7 +28,6 @@ namespace Panasonic.Tests
             free.Start();
             host = "127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
-            //AUTH
             listener.Prefixes.Add("http://" + host + "/");
             listener.Start();
             new Thread(() =>
@@ -38,8 +37,15 @@ namespace Panasonic.Tests
                     while (true)
                     {
                         HttpListenerContext c = listener.GetContext();
-                        
-                        
+                        string auth = c.Request.Headers["Authorization"];
+                        if (auth == null)
+                        {
+                            c.Response.StatusCode = 401;
+                            c.Response.AddHeader("WWW-Authenticate", "Basic realm=\"camera\"");
+                            c.Response.Close();
+                            continue;
+                        }
+                        user = Encoding.ASCII.GetString(Convert.FromBase64String(auth.Substring(6)));
                         string cmd = c.Request.RawUrl.Substring("/cgi-bin/".Length);
                         lock (got) got.Add(cmd);
                         byte[] reply = Encoding.ASCII.GetBytes(cmd.Contains("QGU") ? "OGU:" + gain : "ok");
@@ -47,7 +53,7 @@ namespace Panasonic.Tests
                         c.Response.Close();
                     }
                 }
-                catch (Exception e) { System.IO.File.AppendAllText("/tmp/he50dbg.txt", "FAKE " + e + "\n"); }
+                catch (Exception) { } // the listener was closed
             }) { IsBackground = true }.Start();
         }
 
@@ -71,7 +77,7 @@ namespace Panasonic.Tests
         {
             using (FakeCamera camera = new FakeCamera())
             {
-                HE50.debug = HE50.expandedDebug = true; HE50 he50 = new HE50(camera.host, "admin", "12345", false); he50.onLog = (f, m) => System.IO.File.AppendAllText("/tmp/he50dbg.txt", DateTime.Now.ToString("ss.fff ") + f + " " + m + "\n");
+                HE50 he50 = new HE50(camera.host, "admin", "12345", false);
                 he50.Pan = 75;
                 he50.FocusPosition = 2000;
                 he50.Preset = 3;
@@ -85,7 +91,7 @@ namespace Panasonic.Tests
                 he50.stop();
                 Assert.Equal(new[] { ptz("O"), ptz("P75"), ptz("AXF7D0"), ptz("R02"), ptz("M00"), ptz("D11"),
                     cam("QGU"), cam("OGU:0E"), cam("QGU"), cam("OGU:08") }, camera.sent);
-                
+                Assert.Equal("admin:12345", camera.user);
             }
         }
 
@@ -94,7 +100,7 @@ namespace Panasonic.Tests
         {
             using (FakeCamera camera = new FakeCamera())
             {
-                HE50.debug = HE50.expandedDebug = true; HE50 he50 = new HE50(camera.host, "admin", "12345", false); he50.onLog = (f, m) => System.IO.File.AppendAllText("/tmp/he50dbg.txt", DateTime.Now.ToString("ss.fff ") + f + " " + m + "\n");
+                HE50 he50 = new HE50(camera.host, "admin", "12345", false);
                 for (int i = 1; i <= 60; i++)
                 {
                     he50.Pan = i;
@@ -113,7 +119,7 @@ namespace Panasonic.Tests
         public void onConnect_fires_when_the_camera_answers_and_onDisconnect_when_it_stops()
         {
             FakeCamera camera = new FakeCamera();
-            HE50.debug = HE50.expandedDebug = true; HE50 he50 = new HE50(camera.host, "admin", "12345", false); he50.onLog = (f, m) => System.IO.File.AppendAllText("/tmp/he50dbg.txt", DateTime.Now.ToString("ss.fff ") + f + " " + m + "\n");
+            HE50 he50 = new HE50(camera.host, "admin", "12345", false);
             int connects = 0, disconnects = 0;
             he50.onConnect += () => connects++;
             he50.onDisconnect += () => disconnects++;
@@ -131,7 +137,7 @@ namespace Panasonic.Tests
         {
             using (FakeCamera camera = new FakeCamera())
             {
-                HE50.debug = HE50.expandedDebug = true; HE50 he50 = new HE50(camera.host, "admin", "12345", false); he50.onLog = (f, m) => System.IO.File.AppendAllText("/tmp/he50dbg.txt", DateTime.Now.ToString("ss.fff ") + f + " " + m + "\n");
+                HE50 he50 = new HE50(camera.host, "admin", "12345", false);
                 Assert.True(waitFor(() => he50.connected));
                 he50.Pan = 70;
                 he50.Tilt = 30;
