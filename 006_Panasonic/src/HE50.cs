@@ -24,9 +24,6 @@ namespace Panasonic
         /// <summary>True while the camera answers.</summary>
         public bool connected;
 
-        /// <summary>The fourth constructor argument; kept, nothing reads it.</summary>
-        public bool updates;
-
         string host;
         NetworkCredential credentials;
         Queue<CommandHolder> queue = new Queue<CommandHolder>();
@@ -36,10 +33,10 @@ namespace Panasonic
         bool running = true;
         Thread worker;
 
+        /// <summary>updates is taken as the callers pass it; nothing uses it.</summary>
         public HE50(string host, string username, string password, bool updates)
         {
             this.host = host;
-            this.updates = updates;
             credentials = new NetworkCredential(username, password);
             worker = new Thread(run);
             worker.Name = "HE50 " + host;
