@@ -109,6 +109,7 @@ namespace Obnovex
                     // succeed.
                     switchObj.CreateIterator(ref inputIID, out inputIteratorPtr);
                     IBMDSwitcherInputIterator inputIterator = (IBMDSwitcherInputIterator)Marshal.GetObjectForIUnknown(inputIteratorPtr);
+                    Marshal.Release(inputIteratorPtr);
                     // Get switcher inputs
 
                     IBMDSwitcherInput switcherInput;
@@ -143,48 +144,53 @@ namespace Obnovex
 
 
 
-                    // The switcher object is cast to the audio mixer interface; on a model without
-                    // an audio mixer this cast would fail.
-                    AudioMixer = (IBMDSwitcherAudioMixer)switcher;
-                    IntPtr audioInputPtr;
-                    IntPtr audioOutputPtr;
-                    // Create iterator
-                    IBMDSwitcherAudioMixer audioMixerObj = (IBMDSwitcherAudioMixer)AudioMixer;
-                    Guid audioInputIID = typeof(IBMDSwitcherAudioInputIterator).GUID;
-                    audioMixerObj.CreateIterator(ref audioInputIID, out audioInputPtr);
-                    IBMDSwitcherAudioInputIterator audioInputIterator = (IBMDSwitcherAudioInputIterator)Marshal.GetObjectForIUnknown(audioInputPtr);
-                    IBMDSwitcherAudioInput audioInput;
-
-                    audioInputIterator.Next(out audioInput);
-
-                    while (audioInput != null)
+                    // A model without the audio mixer interface gives null here; its audio is
+                    // then skipped and the rest is still read.
+                    AudioMixer = switcher as IBMDSwitcherAudioMixer;
+                    if (AudioMixer != null)
                     {
-                        // Each AudioInput registers a level callback that clears and rewrites the
-                        // console on every notification.
-                        AudioInputs.Add(new AudioInput(AudioInputs.Count, audioInput));
+                        IntPtr audioInputPtr;
+                        IntPtr audioOutputPtr;
+                        // Create iterator
+                        IBMDSwitcherAudioMixer audioMixerObj = (IBMDSwitcherAudioMixer)AudioMixer;
+                        Guid audioInputIID = typeof(IBMDSwitcherAudioInputIterator).GUID;
+                        audioMixerObj.CreateIterator(ref audioInputIID, out audioInputPtr);
+                        IBMDSwitcherAudioInputIterator audioInputIterator = (IBMDSwitcherAudioInputIterator)Marshal.GetObjectForIUnknown(audioInputPtr);
+                        Marshal.Release(audioInputPtr);
+                        IBMDSwitcherAudioInput audioInput;
+
                         audioInputIterator.Next(out audioInput);
+
+                        while (audioInput != null)
+                        {
+                            // Each AudioInput registers a level callback that clears and rewrites the
+                            // console on every notification.
+                            AudioInputs.Add(new AudioInput(AudioInputs.Count, audioInput));
+                            audioInputIterator.Next(out audioInput);
                
-                    }
+                        }
 
                     
 
-                    // Create audio monitor out iterator
-                    IBMDSwitcherAudioMixer audioMixerObjOutput = (IBMDSwitcherAudioMixer)AudioMixer;
-                    Guid audioOutputIID = typeof(IBMDSwitcherAudioMonitorOutputIterator).GUID;
-                    audioMixerObjOutput.CreateIterator(ref audioOutputIID, out audioOutputPtr);
-                    IBMDSwitcherAudioMonitorOutputIterator audioMonitorIterator = (IBMDSwitcherAudioMonitorOutputIterator)Marshal.GetObjectForIUnknown(audioOutputPtr);
-                    IBMDSwitcherAudioMonitorOutput audioMonitorOutput;
+                        // Create audio monitor out iterator
+                        IBMDSwitcherAudioMixer audioMixerObjOutput = (IBMDSwitcherAudioMixer)AudioMixer;
+                        Guid audioOutputIID = typeof(IBMDSwitcherAudioMonitorOutputIterator).GUID;
+                        audioMixerObjOutput.CreateIterator(ref audioOutputIID, out audioOutputPtr);
+                        IBMDSwitcherAudioMonitorOutputIterator audioMonitorIterator = (IBMDSwitcherAudioMonitorOutputIterator)Marshal.GetObjectForIUnknown(audioOutputPtr);
+                        Marshal.Release(audioOutputPtr);
+                        IBMDSwitcherAudioMonitorOutput audioMonitorOutput;
 
                
 
-                    audioMonitorIterator.Next(out audioMonitorOutput);
-
-                    // Monitor outputs are only counted to the console and not stored.
-                    while(audioMonitorOutput != null)
-                    {
-                        Console.WriteLine("AudioMonitorCount");
                         audioMonitorIterator.Next(out audioMonitorOutput);
 
+                        // Monitor outputs are only counted to the console and not stored.
+                        while(audioMonitorOutput != null)
+                        {
+                            Console.WriteLine("AudioMonitorCount");
+                            audioMonitorIterator.Next(out audioMonitorOutput);
+
+                        }
                     }
                   
 
@@ -196,6 +202,7 @@ namespace Obnovex
                         Guid keyIID = typeof(IBMDSwitcherKeyIterator).GUID;
                         effectBlock.EffectBlock.CreateIterator(ref keyIID, out keyIteratorPtr);
                         IBMDSwitcherKeyIterator keyIterator = (IBMDSwitcherKeyIterator)Marshal.GetObjectForIUnknown(keyIteratorPtr);
+                        Marshal.Release(keyIteratorPtr);
                         IBMDSwitcherKey Key;
                         keyIterator.Next(out Key);
 
@@ -219,6 +226,7 @@ namespace Obnovex
                                     Guid downIID = typeof(IBMDSwitcherDownstreamKeyIterator).GUID;
                                     switcher.CreateIterator(ref downIID, out downIteratorPtr);
                                     IBMDSwitcherDownstreamKeyIterator downIterator = (IBMDSwitcherDownstreamKeyIterator)Marshal.GetObjectForIUnknown(downIteratorPtr);
+                                    Marshal.Release(downIteratorPtr);
                                     IBMDSwitcherDownstreamKey Key;
                                     downIterator.Next(out Key);
 

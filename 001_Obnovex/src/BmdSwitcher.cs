@@ -503,7 +503,7 @@ namespace Obnovex
 				{
 					if (this.CanFlyChangedEvent != null)
 					{
-						this.CanFlyChangedEvent(this, null);
+						this.CanFlyChangedEvent?.Invoke(this, null);
 						return;
 					}
 					else
@@ -515,7 +515,7 @@ namespace Obnovex
 				{
 					if (this.FlyChangedEvent != null)
 					{
-						this.FlyChangedEvent(this, null);
+						this.FlyChangedEvent?.Invoke(this, null);
 						return;
 					}
 					else
@@ -527,7 +527,7 @@ namespace Obnovex
 				{
 					if (this.IsAtKeyFramesChangedEvent != null)
 					{
-						this.IsAtKeyFramesChangedEvent(this, null);
+						this.IsAtKeyFramesChangedEvent?.Invoke(this, null);
 						return;
 					}
 					else
@@ -539,7 +539,7 @@ namespace Obnovex
 				{
 					if (this.IsKeyFrameStoredChangedEvent != null)
 					{
-						this.IsKeyFrameStoredChangedEvent(this, null);
+						this.IsKeyFrameStoredChangedEvent?.Invoke(this, null);
 						return;
 					}
 					else
@@ -551,7 +551,7 @@ namespace Obnovex
 				{
 					if (this.IsRunningChangedEvent != null)
 					{
-						this.IsRunningChangedEvent(this, null);
+						this.IsRunningChangedEvent?.Invoke(this, null);
 						return;
 					}
 					else
@@ -563,7 +563,7 @@ namespace Obnovex
 				{
 					if (this.PositionXChangedEvent != null)
 					{
-						this.PositionXChangedEvent(this, null);
+						this.PositionXChangedEvent?.Invoke(this, null);
 						return;
 					}
 					else
@@ -575,7 +575,7 @@ namespace Obnovex
 				{
 					if (this.PositionYChangedEvent != null)
 					{
-						this.PositionYChangedEvent(this, null);
+						this.PositionYChangedEvent?.Invoke(this, null);
 						return;
 					}
 					else
@@ -587,7 +587,7 @@ namespace Obnovex
 				{
 					if (this.RateChangedEvent != null)
 					{
-						this.RateChangedEvent(this, null);
+						this.RateChangedEvent?.Invoke(this, null);
 						return;
 					}
 					else
@@ -599,7 +599,7 @@ namespace Obnovex
 				{
 					if (this.RotationChangedEvent != null)
 					{
-						this.RotationChangedEvent(this, null);
+						this.RotationChangedEvent?.Invoke(this, null);
 						return;
 					}
 					else
@@ -611,7 +611,7 @@ namespace Obnovex
 				{
 					if (this.SizeXChangedEvent != null)
 					{
-						this.SizeXChangedEvent(this, null);
+						this.SizeXChangedEvent?.Invoke(this, null);
 						return;
 					}
 					else
@@ -623,7 +623,7 @@ namespace Obnovex
 				{
 					if (this.SizeYChangedEvent != null)
 					{
-						this.SizeYChangedEvent(this, null);
+						this.SizeYChangedEvent?.Invoke(this, null);
 						return;
 					}
 					else
@@ -850,7 +850,7 @@ namespace Obnovex
 				{
 					if (this.InputCutChangedEvent != null)
 					{
-						this.InputCutChangedEvent(this, null);
+						this.InputCutChangedEvent?.Invoke(this, null);
 						return;
 					}
 					else
@@ -862,7 +862,7 @@ namespace Obnovex
 				{
 					if (this.InputFillChangedEvent != null)
 					{
-						this.InputFillChangedEvent(this, null);
+						this.InputFillChangedEvent?.Invoke(this, null);
 						return;
 					}
 					else
@@ -874,7 +874,7 @@ namespace Obnovex
 				{
 					if (this.MaskedChangedEvent != null)
 					{
-						this.MaskedChangedEvent(this, null);
+						this.MaskedChangedEvent?.Invoke(this, null);
 						return;
 					}
 					else
@@ -886,7 +886,7 @@ namespace Obnovex
 				{
 					if (this.OnAirChangedEvent != null)
 					{
-						this.OnAirChangedEvent(this, null);
+						this.OnAirChangedEvent?.Invoke(this, null);
 						return;
 					}
 					else
@@ -898,7 +898,7 @@ namespace Obnovex
 				{
 					if (this.TypeChangedEvent != null)
 					{
-						this.TypeChangedEvent(this, null);
+						this.TypeChangedEvent?.Invoke(this, null);
 						return;
 					}
 					else
@@ -910,7 +910,7 @@ namespace Obnovex
 				{
 					if (this.CanBeDVEKeyChangedEvent != null)
 					{
-						this.CanBeDVEKeyChangedEvent(this, null);
+						this.CanBeDVEKeyChangedEvent?.Invoke(this, null);
 						return;
 					}
 					else

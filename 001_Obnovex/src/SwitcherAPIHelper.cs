@@ -26,6 +26,8 @@ namespace Obnovex
             // The out IntPtr comes back in the parameters array, not in a local, because Invoke
             // copies ref arguments there.
             output = (B)Marshal.GetObjectForIUnknown((IntPtr)parameters[1]);
+            // The wrapper holds its own reference, so the pointer's is released.
+            Marshal.Release((IntPtr)parameters[1]);
             return true;
         }
     }

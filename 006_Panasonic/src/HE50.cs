@@ -140,8 +140,7 @@ namespace Panasonic
                 if (!connected)
                 {
                     connected = true;
-                    if (onConnect != null)
-                        onConnect();
+                    onConnect?.Invoke();
                 }
                 return reply;
             }
@@ -152,8 +151,7 @@ namespace Panasonic
                 if (connected)
                 {
                     connected = false;
-                    if (onDisconnect != null)
-                        onDisconnect();
+                    onDisconnect?.Invoke();
                 }
                 return null;
             }

@@ -1,6 +1,7 @@
 // Stand-in for the switcher itself (a device) behind the SDK stand-in: an address of this machine
 // connects to a simulated switcher with 2 M/E blocks of 2 upstream keys, 8 inputs and 2 aux
-// outputs, 8 audio inputs, 1 audio monitor output and 2 downstream keys. It keeps what is set,
+// outputs, 8 audio inputs, 1 audio monitor output and 2 downstream keys; an address 127.0.1.x is a
+// model without the audio mixer interface, with no audio. It keeps what is set,
 // reports each change to the callbacks of the object changed and prints it on one line. Callbacks
 // are kept only where something can change; it sends no audio levels, as a real switcher sends
 // none until they are enabled.
@@ -15,7 +16,7 @@ namespace BMDSwitcherAPI
     {
         /// <summary>
         /// Only 127.x.x.x and localhost answer; any other address fails as a switcher that does
-        /// not respond.
+        /// not respond. 127.0.1.x answers as a model without the audio mixer.
         /// </summary>
         public void ConnectTo(string deviceAddress, out IBMDSwitcher switcherDevice, out _BMDSwitcherConnectToFailure failReason)
         {
@@ -26,11 +27,15 @@ namespace BMDSwitcherAPI
                 failReason = _BMDSwitcherConnectToFailure.bmdSwitcherConnectToFailureNoResponse;
                 throw new COMException("No switcher answers at " + deviceAddress);
             }
-            switcherDevice = new Switcher();
+            switcherDevice = deviceAddress.StartsWith("127.0.1.") ? new Switcher() : new AudioSwitcher();
         }
     }
 
-    internal class Switcher : IBMDSwitcher, IBMDSwitcherAudioMixer
+    internal class AudioSwitcher : Switcher, IBMDSwitcherAudioMixer
+    {
+    }
+
+    internal class Switcher : IBMDSwitcher
     {
         private readonly MixEffectBlock[] blocks = { new MixEffectBlock(0), new MixEffectBlock(1) };
         private readonly Input[] inputs = Enumerable.Range(1, 8).Select(i => new Input("Camera " + i))

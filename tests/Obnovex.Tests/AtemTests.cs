@@ -25,6 +25,14 @@ public class AtemTests
     }
 
     [Fact]
+    public void ModelWithoutTheAudioMixerConnectsWithoutAudio()
+    {
+        var atem = Connect("127.0.1.1");
+        Assert.True(atem.connected);
+        Assert.Equal(new[] { 2, 2, 0, 2, 4 }, new[] { atem.MixEffectBlocks.Count, atem.Auxiliaries.Count, atem.AudioInputs.Count, atem.DownStreamKeys.Count, atem.UpStreamKeys.Count });
+    }
+
+    [Fact]
     public void BlockSettersRaiseTheBlocksEvents()
     {
         var block = Connect("127.0.0.1").MixEffectBlocks[1];
