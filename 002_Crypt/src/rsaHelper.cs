@@ -20,8 +20,8 @@ namespace Crypt
             {
                 cryptoService.ImportParameters(stringToKey(privateStringKey));
             }
-            //Set public key if provided
-            if (publicStringKey != null)
+            //Set public key if provided alone; a private key holds it already
+            else if (publicStringKey != null)
             {
                 cryptoService.ImportParameters(stringToKey(publicStringKey));
             }
@@ -51,7 +51,7 @@ namespace Crypt
             }
             catch (CryptographicException)
             {
-                return "";
+                return null;
             }
         }
 

@@ -14,12 +14,12 @@ public class RsaHelperTests
     }
 
     [Fact]
-    public void DamagedCipherTextGivesEmpty()
+    public void DamagedCipherTextGivesNull()
     {
         // One byte longer than the key. Mono (unlike .NET) does not throw on a wrong key or bad
-        // padding, only on a wrong length, so only that reaches the "" branch on both.
+        // padding, only on a wrong length, so only that reaches the null branch on both.
         byte[] cipher = Convert.FromBase64String(helper.encryptString("hello"));
-        Assert.Equal("", helper.decryptString(Convert.ToBase64String(cipher.Concat(new byte[1]).ToArray())));
+        Assert.Null(helper.decryptString(Convert.ToBase64String(cipher.Concat(new byte[1]).ToArray())));
     }
 
     [Fact]
@@ -35,7 +35,9 @@ public class RsaHelperTests
     {
         var publicOnly = new rsaHelper(null, helper.publicKey);
         var restored = new rsaHelper(helper.privatekey);
+        var both = new rsaHelper(helper.privatekey, helper.publicKey);
         Assert.Equal("hello", restored.decryptString(publicOnly.encryptString("hello")));
+        Assert.Equal("hello", both.decryptString(publicOnly.encryptString("hello")));
         Assert.True(publicOnly.validateString("hello", restored.signString("hello")));
     }
 }
