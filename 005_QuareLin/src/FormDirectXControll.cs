@@ -337,9 +337,9 @@ namespace QuareLin
             else // Find Next
             {
                 // Direction is inferred by comparing against the current camera. The 11-versus-0
-                // exception makes a wrap from 0 down to 11 count as a backward step, not a forward
-                // one.
-                if (newCamera > cameraNumber && !(newCamera == 11 && cameraNumber == 0))
+                // exceptions make a wrap from 0 down to 11 count as a backward step, and a wrap
+                // from 11 up to 0 as a forward one.
+                if ((newCamera > cameraNumber && !(newCamera == 11 && cameraNumber == 0)) || (newCamera == 0 && cameraNumber == 11))
                 {
                     // Forward search runs from the requested slot up to 11, then wraps from 0.
                     // Recursion only happens into a non-null slot, so it ends after one extra
@@ -608,7 +608,8 @@ namespace QuareLin
 
         private void onPan(int status)
         {
-            camera.Pan = status;
+            if (camera != null)
+                camera.Pan = status;
         }
 
         /// <summary>
@@ -687,12 +688,14 @@ namespace QuareLin
 
         private void onTilt(int status)
         {
-            camera.Tilt = status;
+            if (camera != null)
+                camera.Tilt = status;
         }
 
         private void onZoom(int status)
         {
-            camera.Zoom = status;
+            if (camera != null)
+                camera.Zoom = status;
         }
 
         /// <summary>

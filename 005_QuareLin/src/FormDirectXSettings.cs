@@ -224,6 +224,7 @@ namespace QuareLin
                                     control.cameraIP.Text = cameras[i2].host;
                                     control.cameraUsername.Text = cameras[i2].username;
                                     control.cameraPassword.Text = cameras[i2].password;
+                                    control.cameraProtocol.Text = cameras[i2].protocol;
                                 }
                                 catch
                                 {
@@ -460,7 +461,7 @@ namespace QuareLin
                     j = 0;
                     foreach (ControlJoystickButton joystick in flowLayoutPanelPovs.Controls.OfType<ControlJoystickButton>())
                     {
-                        if (j < joystickProperty.buttons.Count())
+                        if (j < joystickProperty.povs.Count())
                         {
                             joystickProperty.povs[j] = joystick.comboBoxButtonFunction.Text;
                         }

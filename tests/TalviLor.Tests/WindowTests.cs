@@ -189,6 +189,10 @@ public class WindowTests : IDisposable
     public void SettingsDialogShowsTheStoredProfileAndCamerasAndSavesThem()
     {
         configure(new[] { 0 }, "Camera Next", "Preset 2");
+        // A stored profile may hold fewer povs than the dialog has rows.
+        MultipleJoystickProperties properties = MultipleJoystickProperties.deSerialize(Settings.Default.Joysticks);
+        properties.joysticks["Stand-in Joystick"].povs = new[] { "Speed Up", null };
+        Settings.Default.Joysticks = MultipleJoystickProperties.serialize(properties);
         CameraProperty[] stored = CameraProperty.deSerialize(Settings.Default.cameras);
         stored[0].host = "127.0.0.2";
         stored[1].input = Input.input7;
@@ -221,6 +225,7 @@ public class WindowTests : IDisposable
         Assert.Equal("Tilt", profile.AxisY.function);
         Assert.Equal(5, profile.AxisY.deadzone);
         Assert.Equal("Gain Up", profile.buttons[2]);
+        Assert.Equal(new[] { "Speed Up", "" }, profile.povs);
         CameraProperty[] saved = CameraProperty.deSerialize(Settings.Default.cameras);
         Assert.False(saved[1].enabled);
         Assert.Equal(Input.input7, saved[1].input);
@@ -305,6 +310,26 @@ public class WindowTests : IDisposable
             until(() => wasSent("#R01"));
             form.Close();
         }
+    }
+
+    [Fact]
+    public void StickMovesWithNoCameraEnabledAreDropped()
+    {
+        // An exception on the joystick's thread would end the program; the test host only
+        // reports it.
+        Exception thrown = null;
+        UnhandledExceptionEventHandler record = (sender, e) => thrown = (Exception)e.ExceptionObject;
+        AppDomain.CurrentDomain.UnhandledException += record;
+        configure(new int[0]);
+        using (FormDirectXControll form = openControl())
+        {
+            stick("X=65535");
+            pump(300);
+            form.Close();
+        }
+        AppDomain.CurrentDomain.UnhandledException -= record;
+        Assert.Null(thrown);
+        Assert.Empty(sent);
     }
 
     [Fact]
