@@ -67,7 +67,7 @@ namespace Obnovex
                 IBMDSwitcherDiscovery disc = new CBMDSwitcherDiscovery();
                 disc.ConnectTo(ip, out switcher, out failReason);
                 SwitcherMonitor callback = new SwitcherMonitor();
-                switcher.AddCallback((IBMDSwitcherCallback)callback);
+                switcher.AddCallback(callback);
                 connected = true;
 
                 // Always true at this point, since the line above sets it and any failure before
@@ -102,12 +102,11 @@ namespace Obnovex
 
                     IntPtr inputIteratorPtr;
                     Guid inputIID = typeof(IBMDSwitcherInputIterator).GUID;
-                    IBMDSwitcher switchObj = (IBMDSwitcher)switcher;
 
                     // Uses raw CreateIterator plus Marshal.GetObjectForIUnknown instead of the
                     // helper; the pointer must refer to the IID passed in for the cast below to
                     // succeed.
-                    switchObj.CreateIterator(ref inputIID, out inputIteratorPtr);
+                    switcher.CreateIterator(ref inputIID, out inputIteratorPtr);
                     IBMDSwitcherInputIterator inputIterator = (IBMDSwitcherInputIterator)Marshal.GetObjectForIUnknown(inputIteratorPtr);
                     Marshal.Release(inputIteratorPtr);
                     // Get switcher inputs
@@ -152,9 +151,8 @@ namespace Obnovex
                         IntPtr audioInputPtr;
                         IntPtr audioOutputPtr;
                         // Create iterator
-                        IBMDSwitcherAudioMixer audioMixerObj = (IBMDSwitcherAudioMixer)AudioMixer;
                         Guid audioInputIID = typeof(IBMDSwitcherAudioInputIterator).GUID;
-                        audioMixerObj.CreateIterator(ref audioInputIID, out audioInputPtr);
+                        AudioMixer.CreateIterator(ref audioInputIID, out audioInputPtr);
                         IBMDSwitcherAudioInputIterator audioInputIterator = (IBMDSwitcherAudioInputIterator)Marshal.GetObjectForIUnknown(audioInputPtr);
                         Marshal.Release(audioInputPtr);
                         IBMDSwitcherAudioInput audioInput;
@@ -173,9 +171,8 @@ namespace Obnovex
                     
 
                         // Create audio monitor out iterator
-                        IBMDSwitcherAudioMixer audioMixerObjOutput = (IBMDSwitcherAudioMixer)AudioMixer;
                         Guid audioOutputIID = typeof(IBMDSwitcherAudioMonitorOutputIterator).GUID;
-                        audioMixerObjOutput.CreateIterator(ref audioOutputIID, out audioOutputPtr);
+                        AudioMixer.CreateIterator(ref audioOutputIID, out audioOutputPtr);
                         IBMDSwitcherAudioMonitorOutputIterator audioMonitorIterator = (IBMDSwitcherAudioMonitorOutputIterator)Marshal.GetObjectForIUnknown(audioOutputPtr);
                         Marshal.Release(audioOutputPtr);
                         IBMDSwitcherAudioMonitorOutput audioMonitorOutput;
@@ -219,30 +216,19 @@ namespace Obnovex
 
                     }
                     IntPtr downIteratorPtr;
+                    Guid downIID = typeof(IBMDSwitcherDownstreamKeyIterator).GUID;
+                    switcher.CreateIterator(ref downIID, out downIteratorPtr);
+                    IBMDSwitcherDownstreamKeyIterator downIterator = (IBMDSwitcherDownstreamKeyIterator)Marshal.GetObjectForIUnknown(downIteratorPtr);
+                    Marshal.Release(downIteratorPtr);
+                    IBMDSwitcherDownstreamKey downstreamKey;
+                    downIterator.Next(out downstreamKey);
+
+                    while (downstreamKey != null)
                     {
-                        {
-                            {
-                                {
-                                    Guid downIID = typeof(IBMDSwitcherDownstreamKeyIterator).GUID;
-                                    switcher.CreateIterator(ref downIID, out downIteratorPtr);
-                                    IBMDSwitcherDownstreamKeyIterator downIterator = (IBMDSwitcherDownstreamKeyIterator)Marshal.GetObjectForIUnknown(downIteratorPtr);
-                                    Marshal.Release(downIteratorPtr);
-                                    IBMDSwitcherDownstreamKey Key;
-                                    downIterator.Next(out Key);
 
-                                    while (Key != null)
-                                    {
+                        DownStreamKeys.Add(new DownStreamKey(DownStreamKeys.Count, downstreamKey));
+                        downIterator.Next(out downstreamKey);
 
-                                        DownStreamKeys.Add(new DownStreamKey(DownStreamKeys.Count, Key));
-                                        downIterator.Next(out Key);
-
-                                    }
-
-
-
-                                }
-                            }
-                        }
                     }
                 }
 

@@ -2,7 +2,6 @@ namespace Obnovex
 {
 	using BMDSwitcherAPI;
 	using System;
-	using System.Runtime.CompilerServices;
 	using System.Threading;
 
 	/// <summary>
@@ -25,11 +24,11 @@ namespace Obnovex
 		/// never null. A null value makes the next program notice throw inside the SDK callback.
 		/// The handler reads the field at each notice, so a replacement takes effect immediately.
 		/// </summary>
-		public MixEffectBlock.onProgramDelegate onProgram;
+		public onProgramDelegate onProgram;
 
-		public MixEffectBlock.onPreviewDelegate onPreview;
+		public onPreviewDelegate onPreview;
 
-		public MixEffectBlock.onFaderDelegate onFader;
+		public onFaderDelegate onFader;
 
         /// <summary>
         /// Builds the wrapper and registers a monitor with the SDK. After that, program, preview
@@ -37,38 +36,21 @@ namespace Obnovex
         /// </summary>
         public MixEffectBlock(int BlockNumber, IBMDSwitcherMixEffectBlock EffectBlock)
         {
-            MixEffectBlockMonitor mixEffectBlockMonitor;
-            
-            SwitcherEventHandler switcherEventHandler;
-            
-            SwitcherEventHandler switcherEventHandler1;
-            
-            SwitcherEventHandler switcherEventHandler2;
-            
             this.MixEffectBlockNumber = BlockNumber;
             this.EffectBlock = EffectBlock;
             // The no-op defaults are assigned before registration. A notice arriving as soon as
             // the monitor is registered then finds a callable delegate, even if no subscriber has
             // assigned one yet.
-            MixEffectBlock.onProgramDelegate onProgramDelegate = (MixEffectBlock param0) => {
-            };
-            this.onProgram = onProgramDelegate;
-            MixEffectBlock.onPreviewDelegate onPreviewDelegate = (MixEffectBlock param0) => {
-            };
-            this.onPreview = onPreviewDelegate;
-            MixEffectBlock.onFaderDelegate onFaderDelegate = (MixEffectBlock param0) => {
-            };
-            this.onFader = onFaderDelegate;
-            mixEffectBlockMonitor = new MixEffectBlockMonitor();
+            this.onProgram = (MixEffectBlock block) => { };
+            this.onPreview = (MixEffectBlock block) => { };
+            this.onFader = (MixEffectBlock block) => { };
+            MixEffectBlockMonitor mixEffectBlockMonitor = new MixEffectBlockMonitor();
             // Each handler ignores the sender and arguments and passes this wrapper instead.
             // Subscribers learn which block changed but must read the new value from EffectBlock
             // themselves.
-            switcherEventHandler = (object s, object a) => this.onProgram(this);
-            mixEffectBlockMonitor.ProgramInputChanged += switcherEventHandler;
-            switcherEventHandler1 = (object s, object a) => this.onPreview(this);
-            mixEffectBlockMonitor.PreviewInputChanged += switcherEventHandler1;
-            switcherEventHandler2 = (object s, object a) => this.onFader(this);
-            mixEffectBlockMonitor.TransitionPositionChanged += switcherEventHandler2;
+            mixEffectBlockMonitor.ProgramInputChanged += (object s, object a) => this.onProgram(this);
+            mixEffectBlockMonitor.PreviewInputChanged += (object s, object a) => this.onPreview(this);
+            mixEffectBlockMonitor.TransitionPositionChanged += (object s, object a) => this.onFader(this);
             // Registration comes last so all three handlers are attached before any notice can
             // arrive. The monitor is held only through this registration; no field here keeps a
             // reference to it.
@@ -501,135 +483,58 @@ namespace Obnovex
 			{
 				case _BMDSwitcherKeyFlyParametersEventType.bmdSwitcherKeyFlyParametersEventTypeCanFlyChanged:
 				{
-					if (this.CanFlyChangedEvent != null)
-					{
-						this.CanFlyChangedEvent?.Invoke(this, null);
-						return;
-					}
-					else
-					{
-						return;
-					}
+					this.CanFlyChangedEvent?.Invoke(this, null);
+					return;
 				}
 				case _BMDSwitcherKeyFlyParametersEventType.bmdSwitcherKeyFlyParametersEventTypeFlyChanged:
 				{
-					if (this.FlyChangedEvent != null)
-					{
-						this.FlyChangedEvent?.Invoke(this, null);
-						return;
-					}
-					else
-					{
-						return;
-					}
+					this.FlyChangedEvent?.Invoke(this, null);
+					return;
 				}
 				case _BMDSwitcherKeyFlyParametersEventType.bmdSwitcherKeyFlyParametersEventTypeIsAtKeyFramesChanged:
 				{
-					if (this.IsAtKeyFramesChangedEvent != null)
-					{
-						this.IsAtKeyFramesChangedEvent?.Invoke(this, null);
-						return;
-					}
-					else
-					{
-						return;
-					}
+					this.IsAtKeyFramesChangedEvent?.Invoke(this, null);
+					return;
 				}
 				case _BMDSwitcherKeyFlyParametersEventType.bmdSwitcherKeyFlyParametersEventTypeIsKeyFrameStoredChanged:
 				{
-					if (this.IsKeyFrameStoredChangedEvent != null)
-					{
-						this.IsKeyFrameStoredChangedEvent?.Invoke(this, null);
-						return;
-					}
-					else
-					{
-						return;
-					}
+					this.IsKeyFrameStoredChangedEvent?.Invoke(this, null);
+					return;
 				}
 				case _BMDSwitcherKeyFlyParametersEventType.bmdSwitcherKeyFlyParametersEventTypeIsRunningChanged:
 				{
-					if (this.IsRunningChangedEvent != null)
-					{
-						this.IsRunningChangedEvent?.Invoke(this, null);
-						return;
-					}
-					else
-					{
-						return;
-					}
+					this.IsRunningChangedEvent?.Invoke(this, null);
+					return;
 				}
 				case _BMDSwitcherKeyFlyParametersEventType.bmdSwitcherKeyFlyParametersEventTypePositionXChanged:
 				{
-					if (this.PositionXChangedEvent != null)
-					{
-						this.PositionXChangedEvent?.Invoke(this, null);
-						return;
-					}
-					else
-					{
-						return;
-					}
+					this.PositionXChangedEvent?.Invoke(this, null);
+					return;
 				}
 				case _BMDSwitcherKeyFlyParametersEventType.bmdSwitcherKeyFlyParametersEventTypePositionYChanged:
 				{
-					if (this.PositionYChangedEvent != null)
-					{
-						this.PositionYChangedEvent?.Invoke(this, null);
-						return;
-					}
-					else
-					{
-						return;
-					}
+					this.PositionYChangedEvent?.Invoke(this, null);
+					return;
 				}
 				case _BMDSwitcherKeyFlyParametersEventType.bmdSwitcherKeyFlyParametersEventTypeRateChanged:
 				{
-					if (this.RateChangedEvent != null)
-					{
-						this.RateChangedEvent?.Invoke(this, null);
-						return;
-					}
-					else
-					{
-						return;
-					}
+					this.RateChangedEvent?.Invoke(this, null);
+					return;
 				}
 				case _BMDSwitcherKeyFlyParametersEventType.bmdSwitcherKeyFlyParametersEventTypeRotationChanged:
 				{
-					if (this.RotationChangedEvent != null)
-					{
-						this.RotationChangedEvent?.Invoke(this, null);
-						return;
-					}
-					else
-					{
-						return;
-					}
+					this.RotationChangedEvent?.Invoke(this, null);
+					return;
 				}
 				case _BMDSwitcherKeyFlyParametersEventType.bmdSwitcherKeyFlyParametersEventTypeSizeXChanged:
 				{
-					if (this.SizeXChangedEvent != null)
-					{
-						this.SizeXChangedEvent?.Invoke(this, null);
-						return;
-					}
-					else
-					{
-						return;
-					}
+					this.SizeXChangedEvent?.Invoke(this, null);
+					return;
 				}
 				case _BMDSwitcherKeyFlyParametersEventType.bmdSwitcherKeyFlyParametersEventTypeSizeYChanged:
 				{
-					if (this.SizeYChangedEvent != null)
-					{
-						this.SizeYChangedEvent?.Invoke(this, null);
-						return;
-					}
-					else
-					{
-						return;
-					}
+					this.SizeYChangedEvent?.Invoke(this, null);
+					return;
 				}
 				// Notice types without a matching event are ignored.
 				default:
@@ -848,75 +753,33 @@ namespace Obnovex
 			{
 				case _BMDSwitcherKeyEventType.bmdSwitcherKeyEventTypeInputCutChanged:
 				{
-					if (this.InputCutChangedEvent != null)
-					{
-						this.InputCutChangedEvent?.Invoke(this, null);
-						return;
-					}
-					else
-					{
-						return;
-					}
+					this.InputCutChangedEvent?.Invoke(this, null);
+					return;
 				}
 				case _BMDSwitcherKeyEventType.bmdSwitcherKeyEventTypeInputFillChanged:
 				{
-					if (this.InputFillChangedEvent != null)
-					{
-						this.InputFillChangedEvent?.Invoke(this, null);
-						return;
-					}
-					else
-					{
-						return;
-					}
+					this.InputFillChangedEvent?.Invoke(this, null);
+					return;
 				}
 				case _BMDSwitcherKeyEventType.bmdSwitcherKeyEventTypeMaskedChanged:
 				{
-					if (this.MaskedChangedEvent != null)
-					{
-						this.MaskedChangedEvent?.Invoke(this, null);
-						return;
-					}
-					else
-					{
-						return;
-					}
+					this.MaskedChangedEvent?.Invoke(this, null);
+					return;
 				}
 				case _BMDSwitcherKeyEventType.bmdSwitcherKeyEventTypeOnAirChanged:
 				{
-					if (this.OnAirChangedEvent != null)
-					{
-						this.OnAirChangedEvent?.Invoke(this, null);
-						return;
-					}
-					else
-					{
-						return;
-					}
+					this.OnAirChangedEvent?.Invoke(this, null);
+					return;
 				}
 				case _BMDSwitcherKeyEventType.bmdSwitcherKeyEventTypeTypeChanged:
 				{
-					if (this.TypeChangedEvent != null)
-					{
-						this.TypeChangedEvent?.Invoke(this, null);
-						return;
-					}
-					else
-					{
-						return;
-					}
+					this.TypeChangedEvent?.Invoke(this, null);
+					return;
 				}
 				case _BMDSwitcherKeyEventType.bmdSwitcherKeyEventTypeCanBeDVEKeyChanged:
 				{
-					if (this.CanBeDVEKeyChangedEvent != null)
-					{
-						this.CanBeDVEKeyChangedEvent?.Invoke(this, null);
-						return;
-					}
-					else
-					{
-						return;
-					}
+					this.CanBeDVEKeyChangedEvent?.Invoke(this, null);
+					return;
 				}
 				// Unlisted event types are ignored.
 				default:

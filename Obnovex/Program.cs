@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Obnovex;
 
 namespace Obnovex
 {
@@ -15,10 +14,10 @@ namespace Obnovex
         private static void onUpstreamKey(UpStreamKey UpStreamKey)
         {
             long value;
-            int val2;
+            int onAir;
             UpStreamKey.Key.GetInputFill(out value);
-            UpStreamKey.Key.GetOnAir(out val2);
-            Console.WriteLine("Nu ändras ukey(" + UpStreamKey.KeyNumber + ") till =" + value + ", onAir=" + val2);
+            UpStreamKey.Key.GetOnAir(out onAir);
+            Console.WriteLine("Nu ändras ukey(" + UpStreamKey.KeyNumber + ") till =" + value + ", onAir=" + onAir);
         }
 
         /// <summary>
@@ -34,12 +33,12 @@ namespace Obnovex
 
         static void Main(string[] args)
         {
-            String ipAdress = args.Length > 0 ? args[0] : "192.168.50.5";
+            String ipAddress = args.Length > 0 ? args[0] : "192.168.50.5";
 
             Atem atemSwitch;
             try
             {
-                 atemSwitch = new Atem(ipAdress);
+                 atemSwitch = new Atem(ipAddress);
                  // Blocks until the connection is signalled; every collection read below is
                  // assumed to be filled by then.
                  atemSwitch.waitForConnection.WaitOne();
