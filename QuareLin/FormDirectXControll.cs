@@ -172,7 +172,7 @@ namespace QuareLin
             // them.
             Thread[] threads = new Thread[cameraHandlers.Count()];
 
-            for (Int32 i = 0, loopTo = cameraHandlers.Count(); i < loopTo; i++)
+            for (int i = 0; i < cameraHandlers.Count(); i++)
             {
                 if (cameraHandlers[i] != null)
                 {
@@ -182,7 +182,7 @@ namespace QuareLin
                 }
             }
 
-            for (Int32 i = 0, loopTo1 = cameraHandlers.Count(); i < loopTo1; i++)
+            for (int i = 0; i < cameraHandlers.Count(); i++)
             {
                 if (threads[i] != null)
                 {
@@ -216,18 +216,18 @@ namespace QuareLin
             // Slot i of cameraHandlers always matches cameraProperties[i]. Disabled cameras keep a
             // null slot so the indices stay aligned, because onCamera reads the mixer input from
             // cameraProperties[cameraNumber]. The handler array has room for 12 entries.
-            int _cameraIndex = 0;
+            int cameraIndex = 0;
             foreach (CameraProperty cp in cameraProperties)
             {
                 if (cp.enabled)
                 {
-                    cameraHandlers[_cameraIndex] = new HE50(cp.host, cp.username, cp.password, false);
-                    cameraHandlers[_cameraIndex].onLog = log;
+                    cameraHandlers[cameraIndex] = new HE50(cp.host, cp.username, cp.password, false);
+                    cameraHandlers[cameraIndex].onLog = log;
                 }
                 else
-                    cameraHandlers[_cameraIndex] = null;
+                    cameraHandlers[cameraIndex] = null;
 
-                _cameraIndex++;
+                cameraIndex++;
             }
 
             if (Settings.Default.atemEnabled)
@@ -318,7 +318,7 @@ namespace QuareLin
                 labelCamera.Invoke(new Action(() =>
                 {
                     // Shown 1-based, so slot 0 displays as "1".
-                    labelCamera.Text = ((int)(cameraNumber + 1)).ToString(@"D1");
+                    labelCamera.Text = (cameraNumber + 1).ToString(@"D1");
                 }));
 
                 // The mixer is only switched when it is connected and the camera has an input
@@ -330,7 +330,7 @@ namespace QuareLin
                             mb.setPreview((long)cameraProperties[cameraNumber].input.Value);
                     else
                         foreach (Auxiliary a in atem.Auxiliaries)
-                            if (@"Aux " + ((int)(a.AuxiliaryNumber + 1)).ToString() == Settings.Default.atemOutput)
+                            if (@"Aux " + (a.AuxiliaryNumber + 1).ToString() == Settings.Default.atemOutput)
                                 a.Aux.SetInputSource((long)cameraProperties[cameraNumber].input.Value);
                 }
             }
@@ -344,7 +344,7 @@ namespace QuareLin
                     // Forward search runs from the requested slot up to 11, then wraps from 0.
                     // Recursion only happens into a non-null slot, so it ends after one extra
                     // call.
-                    for (Int32 next = newCamera, loopTo = 12; next < loopTo; next++)
+                    for (int next = newCamera; next < 12; next++)
                     {
                         if (cameraHandlers[next] != null)
                         {
@@ -353,7 +353,7 @@ namespace QuareLin
                         }
                     }
 
-                    for (Int32 next = 0, loopTo1 = newCamera; next < loopTo1; next++)
+                    for (int next = 0; next < newCamera; next++)
                     {
                         if (cameraHandlers[next] != null)
                         {
@@ -366,7 +366,7 @@ namespace QuareLin
                 {
                     // Backward search runs from the requested slot down to 0, then wraps from 11
                     // down to just above it.
-                    for (Int32 next = newCamera; next >= 0; next -= 1)
+                    for (int next = newCamera; next >= 0; next--)
                     {
                         if (cameraHandlers[next] != null)
                         {
@@ -375,7 +375,7 @@ namespace QuareLin
                         }
                     }
 
-                    for (Int32 next = 11, loopTo2 = newCamera; next > loopTo2; next -= 1)
+                    for (int next = 11; next > newCamera; next--)
                     {
                         if (cameraHandlers[next] != null)
                         {
@@ -670,7 +670,7 @@ namespace QuareLin
             ptzSpeed = newSpeed;
 
             labelSpeed.Invoke(new Action(()=>{
-                labelSpeed.Text = ((int)(ptzSpeed)).ToString(@"D1");
+                labelSpeed.Text = ptzSpeed.ToString(@"D1");
             }));
 
             panSettings.min = ptzSettings[ptzSpeed].min;
@@ -800,7 +800,7 @@ namespace QuareLin
 
         private void showCameraNumber()
         {
-            labelCamera.Text = ((int)(cameraNumber + 1)).ToString(@"D1");
+            labelCamera.Text = (cameraNumber + 1).ToString(@"D1");
         }
     }
 }

@@ -210,21 +210,21 @@ namespace QuareLin
                     }
 
                     {
-                        int i2 = 0;
+                        int cameraIndex = 0;
                         {
                             // One stored camera per ControlPanasonic row, matched by position.
-                            CameraProperty[] cameras = PelmeZa.CameraProperty.deSerialize(Properties.Settings.Default.cameras);
+                            CameraProperty[] cameras = CameraProperty.deSerialize(Properties.Settings.Default.cameras);
                             foreach (ControlPanasonic control in controlCamera.flowLayoutPanelCamera.Controls.OfType<ControlPanasonic>())
                             {
                                 // A row with no stored camera at its index lands in the catch and
                                 // gets the fallback values.
                                 try
                                 {
-                                    control.cameraEnabled.Checked = cameras[i2].enabled;
-                                    control.cameraIP.Text = cameras[i2].host;
-                                    control.cameraUsername.Text = cameras[i2].username;
-                                    control.cameraPassword.Text = cameras[i2].password;
-                                    control.cameraProtocol.Text = cameras[i2].protocol;
+                                    control.cameraEnabled.Checked = cameras[cameraIndex].enabled;
+                                    control.cameraIP.Text = cameras[cameraIndex].host;
+                                    control.cameraUsername.Text = cameras[cameraIndex].username;
+                                    control.cameraPassword.Text = cameras[cameraIndex].password;
+                                    control.cameraProtocol.Text = cameras[cameraIndex].protocol;
                                 }
                                 catch
                                 {
@@ -233,9 +233,9 @@ namespace QuareLin
                                     control.cameraUsername.Text = "admin";
                                     control.cameraPassword.Text = "12345";
                                 }
-                                // Camera labels count from 1, while i2 counts from 0.
-                                control.cameraLabel.Text = "Camera " + (i2 + 1).ToString("D1");
-                                i2++;
+                                // Camera labels count from 1, while cameraIndex counts from 0.
+                                control.cameraLabel.Text = "Camera " + (cameraIndex + 1).ToString("D1");
+                                cameraIndex++;
                             }
 
                             // Handlers are attached only after every control is filled, and the
@@ -469,7 +469,7 @@ namespace QuareLin
                     }
 
                     {
-                        int i2 = 0;
+                        int cameraIndex = 0;
                         {
                             // The array is sized to the number of rows, so the saved camera list
                             // replaces the stored one in full.
@@ -478,25 +478,25 @@ namespace QuareLin
                             CameraProperty[] stored = CameraProperty.deSerialize(Properties.Settings.Default.cameras);
                             foreach (ControlPanasonic control in controlCamera.flowLayoutPanelCamera.Controls.OfType<ControlPanasonic>())
                             {
-                                cameras[i2] = new CameraProperty();
-                                cameras[i2].enabled = control.cameraEnabled.Checked;
-                                cameras[i2].username = control.cameraUsername.Text;
-                                cameras[i2].password = control.cameraPassword.Text;
-                                cameras[i2].protocol = control.cameraProtocol.Text;
-                                cameras[i2].input = stored.ElementAtOrDefault(i2)?.input;
+                                cameras[cameraIndex] = new CameraProperty();
+                                cameras[cameraIndex].enabled = control.cameraEnabled.Checked;
+                                cameras[cameraIndex].username = control.cameraUsername.Text;
+                                cameras[cameraIndex].password = control.cameraPassword.Text;
+                                cameras[cameraIndex].protocol = control.cameraProtocol.Text;
+                                cameras[cameraIndex].input = stored.ElementAtOrDefault(cameraIndex)?.input;
                                 // CheckHostName returns Unknown for empty text or text that is not
                                 // a host name or IP. Such a camera is saved disabled, with no host
                                 // set.
                                 if (Uri.CheckHostName(control.cameraIP.Text) != UriHostNameType.Unknown)
                                 {
-                                    cameras[i2].host = control.cameraIP.Text;
+                                    cameras[cameraIndex].host = control.cameraIP.Text;
                                 }
                                 else
                                 {
-                                    cameras[i2].enabled = false;
+                                    cameras[cameraIndex].enabled = false;
                                 }
 
-                                i2++;
+                                cameraIndex++;
                             }
 
                             Properties.Settings.Default.cameras = CameraProperty.serialize(cameras);
